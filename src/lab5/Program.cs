@@ -15,7 +15,7 @@ namespace lab5
 			lab5_var30.lab5_var30.Initialize();
 			lab5_var30.lab5_var30.EnsureArrays();
 			lab5_var30.lab5_var30.RunSorting();
-			PABCSystem_implementation______.PABCSystem_implementation______.ac();
+			PABCSystem_implementation______.PABCSystem_implementation______.__FinalizeModule__();
 		}
 	}
 }

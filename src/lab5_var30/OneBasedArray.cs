@@ -10,6 +10,10 @@ namespace lab5_var30
 	
 	public sealed partial class OneBasedArray : System.Collections.Generic.IEnumerable<double>
 	{
+		public const int UpperIndex = lab5_var30.nmax;
+		
+		public double[] NullBasedArray;
+		
 		public OneBasedArray()
 		{
 			NullBasedArray = new double[UpperIndex];

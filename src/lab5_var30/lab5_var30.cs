@@ -17,6 +17,8 @@ namespace lab5_var30
 		
 		public static System.Double tmp;
 		
+		public static OneBasedArray x, y, z;
+		
 		public static void ReadArray(ref OneBasedArray x, System.Byte n)
 		{
 			System.Byte i;
@@ -107,8 +109,8 @@ namespace lab5_var30
 				PABCSystem.PABCSystem.IsConsoleApplication = true;
 				PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
 				PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-				PABCSystem_implementation______.PABCSystem_implementation______.ab();
-				PABCExtensions_implementation______.PABCExtensions_implementation______.ad();
+				PABCSystem_implementation______.PABCSystem_implementation______.__InitModule__();
+				PABCExtensions_implementation______.PABCExtensions_implementation______.__InitModule__();
 			}
 		}
 		public static void EnsureArrays()
@@ -122,5 +124,10 @@ namespace lab5_var30
 		public lab5_var30()
 		{
 		}
+	}
+	
+	public class VariantAttribute : System.Attribute
+	{
+		
 	}
 }

@@ -1,0 +1,11 @@
+namespace Lab5
+{
+	public static class Program
+	{
+		public static void Main()
+		{
+			using (var game = new Game1())
+				game.Run();
+		}
+	}
+}
