@@ -259,10 +259,6 @@ namespace lab5
         {
           PABCSystem.PABCSystem.Writeln(fout,"Max = ",max);
         }
-        
-        // Files are closed only on success; the catch branches leave them open.
-        PABCSystem.PABCSystem.CloseFile(InputFile);
-        PABCSystem.PABCSystem.CloseFile(fout);
       }
       catch (System.IO.FileNotFoundException)
       {
@@ -275,6 +271,11 @@ namespace lab5
       catch (System.FormatException)
       {
         PABCSystem.PABCSystem.Writeln("Неверные входные данные");
+      }
+      finally
+      {
+        PABCSystem.PABCSystem.CloseFile(InputFile);
+        PABCSystem.PABCSystem.CloseFile(fout);
       }
     }
     public static bool initialized;
