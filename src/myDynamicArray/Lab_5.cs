@@ -18,13 +18,12 @@ namespace myDynamicArray
       Array.Resize(ref x,n);
       int stop = PABCSystem.PABCSystem.Length(x)-1;
       {
-        int stop1 = stop;
         i = 0;    
-        while (i <= stop1) 
+        while (i <= stop) 
         {
           // Each row is resized to exactly m, so the jagged array is rectangular after this loop.
           Array.Resize(ref x[i],m);
-          if (i == stop1)
+          if (i == stop)
             {
               break;
             }
@@ -116,8 +115,7 @@ namespace myDynamicArray
     /// </summary>
     public static bool findFirstMax (double[][] x,int n,int m,double k,ref double max)
     {
-      var flag = default(bool);
-      flag = true;
+      var flag = true;
       var i = default(int);
       // The flag in the condition stops the scan at the first qualifying row, so later rows never
       // change max.
@@ -170,7 +168,7 @@ namespace myDynamicArray
           
           if (s<0)
           {
-            { y[l] = i+1; l = l+1; };
+            y[l] = i+1; l = l+1;
           }
           if (i == stop)
             {
