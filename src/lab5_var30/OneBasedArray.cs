@@ -20,16 +20,16 @@ namespace lab5_var30
 		}
 		
 		[System.Runtime.CompilerServices.IndexerName("index")]
-		internal double this[int param]
+		internal double this[int index]
 		{
 			get
 			{
 				// Shifts the index down by one, so valid indices run from 1 to UpperIndex.
-				return NullBasedArray[param - 1];
+				return NullBasedArray[index - 1];
 			}
 			set
 			{
-				NullBasedArray[param - 1] = value;
+				NullBasedArray[index - 1] = value;
 			}
 		}
 		
